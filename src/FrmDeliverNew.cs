@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SmartFrame.UI;
 using SmartFrame.UI.Core;
 using SmartFrame.UI.WinControls;
-using SmartFrame.Services;
 using ALSALIO.ServerAgent;
 using ALSALIO.SampleSeachDALVIVIK.Interface;
 using ALSALIO.ReportAgent;

@@ -10,11 +10,9 @@ using Common.User;
 using DevExpress.XtraTreeList.Nodes;
 using ALSALIO.ReportAgent;
 using System.IO;
-using ServerAgent;
 using SmartFrame.Common.Log;
 using DevExpress.XtraTreeList;
 using ALSALIO.SampleManage.Interface;
-using RepAudit.Interface;
 using SystemManagement.Params;
 using ALSALIO.WF.Monitor;
 

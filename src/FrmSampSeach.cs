@@ -15,8 +15,6 @@ using ALSALIO.SampleAssignDALVIVIK.Interface;
 using ALSALIO.SampleInputsDALVIVIK.App;
 using ALSALIO.SampleInputs.App;
 using ALSALIO.SampleManage.Interface;
-using ReportAgent;
-using RepAudit.Interface;
 using SystemManagement.Params;
 using ALSALIO.Helper.Excel;
 using DevExpress.XtraEditors.Repository;
