@@ -7,4 +7,4 @@ if [ ! -f "$exe" ] || [ -n "$(find src stubs Interface start -newer "$exe" -type
   dotnet build start/Start.csproj -v q -nologo >&2
 fi
 cd start/bin/Debug/net48
-MONO_IOMAP=all exec mono SampSeach.exe "$@"
+exec mono SampSeach.exe "$@"
