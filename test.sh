@@ -11,7 +11,7 @@ packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cd tests/bin/Debug/net48
 rm -f result.xml
-xvfb-run -a mono "$runner" Tests.dll -parallel none -noshadow -xml result.xml || true
+timeout 1200 xvfb-run -a mono "$runner" Tests.dll -parallel none -noshadow -xml result.xml || true
 passed=$(grep -o 'passed="[0-9]*"' result.xml 2>/dev/null | head -n 1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' result.xml 2>/dev/null | head -n 1 | tr -dc 0-9)
 echo "${passed:-0} passed, ${failed:-1} failed"
