@@ -219,7 +219,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 }
             if (!string.IsNullOrEmpty(str))
             {
-                str.TrimEnd(';');
+                str = str.TrimEnd(';');
             }
                    
             
@@ -242,7 +242,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             }
             if (!string.IsNullOrEmpty(str))
             {
-                str.TrimEnd(';');
+                str = str.TrimEnd(';');
             }
             return str;
         }
@@ -616,7 +616,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             }
             if (!string.IsNullOrEmpty(str))
             {
-                str.TrimEnd(';');
+                str = str.TrimEnd(';');
             }
 
 

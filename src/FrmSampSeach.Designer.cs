@@ -99,6 +99,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmi报告发送登记 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmi样品采集记录 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmDeliver = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmi新建交接单 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmi检测报告封皮 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiReport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmijjd = new System.Windows.Forms.ToolStripMenuItem();
@@ -1152,6 +1153,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmi报告发送登记,
             this.tsmi样品采集记录,
             this.tsmDeliver,
+            this.tsmi新建交接单,
             this.tsmi检测报告封皮,
             this.tsmiReport,
             this.tsmijjd,
@@ -1216,6 +1218,13 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmDeliver.Text = "交接单";
             this.tsmDeliver.Visible = false;
             this.tsmDeliver.Click += new System.EventHandler(this.tsmDeliver_Click);
+            // 
+            // tsmi新建交接单
+            // 
+            this.tsmi新建交接单.Name = "tsmi新建交接单";
+            this.tsmi新建交接单.Size = new System.Drawing.Size(154, 22);
+            this.tsmi新建交接单.Text = "新建交接单";
+            this.tsmi新建交接单.Click += new System.EventHandler(this.tsmi新建交接单_Click);
             // 
             // tsmi检测报告封皮
             // 

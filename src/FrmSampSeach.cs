@@ -102,6 +102,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         private System.Windows.Forms.ToolStripMenuItem tsmi报告发送登记;
         private System.Windows.Forms.ToolStripMenuItem tsmi样品采集记录;
         private System.Windows.Forms.ToolStripMenuItem tsmDeliver;
+        private System.Windows.Forms.ToolStripMenuItem tsmi新建交接单;
         private System.Windows.Forms.ToolStripMenuItem tsmi检测报告封皮;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
         private System.Windows.Forms.ToolStripMenuItem tsmiBlankItem;

@@ -1,5 +1,6 @@
 // Stand-ins for the system's sign-in service (Common.User), its system-parameter module
-// (SystemManagement.Params) and its logging library (SmartFrame.Common.Log). All read the program's settings.
+// (SystemManagement.Params) and its logging library (SmartFrame.Common.Log). All read the program's settings,
+// from the configuration file at each call.
 using System;
 using System.Configuration;
 using System.IO;
@@ -7,6 +8,8 @@ using System.Linq;
 
 namespace Common.User
 {
+    using SystemManagement.Params;
+
     /// <summary>
     /// 当前登录用户：UserID、DeptID、DeptName 与功能权限 UserFunctions 取自配置
     /// </summary>
@@ -14,22 +17,22 @@ namespace Common.User
     {
         public static string UserID
         {
-            get { return ConfigurationManager.AppSettings["UserID"]; }
+            get { return Params.GetParaValue("UserID"); }
         }
 
         public static string DeptID
         {
-            get { return ConfigurationManager.AppSettings["DeptID"]; }
+            get { return Params.GetParaValue("DeptID"); }
         }
 
         public static string DeptName
         {
-            get { return ConfigurationManager.AppSettings["DeptName"]; }
+            get { return Params.GetParaValue("DeptName"); }
         }
 
         public static bool IsHaveFun(string funCode)
         {
-            string functions = ConfigurationManager.AppSettings["UserFunctions"] ?? "";
+            string functions = Params.GetParaValue("UserFunctions") ?? "";
             return functions.Split(',').Select(f => f.Trim()).Contains(funCode);
         }
     }
@@ -41,7 +44,9 @@ namespace SystemManagement.Params
     {
         public static string GetParaValue(string name)
         {
-            return ConfigurationManager.AppSettings[name];
+            ExeConfigurationFileMap file = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            KeyValueConfigurationElement setting = ConfigurationManager.OpenMappedExeConfiguration(file, ConfigurationUserLevel.None).AppSettings.Settings[name];
+            return setting == null ? null : setting.Value;
         }
     }
 }
@@ -64,7 +69,7 @@ namespace SmartFrame.Common.Log
         {
             public void WriteException(Exception ex)
             {
-                File.AppendAllText(ConfigurationManager.AppSettings["LogFile"], DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + ex + Environment.NewLine);
+                File.AppendAllText(SystemManagement.Params.Params.GetParaValue("LogFile"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + ex + Environment.NewLine);
             }
         }
     }

@@ -1,7 +1,6 @@
 // Stand-in for the report engine and the printer (ALSALIO.ReportAgent): every report job is written as one
 // line to the print log named by setting PrintLog, instead of being printed.
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 
@@ -59,7 +58,7 @@ namespace ALSALIO.ReportAgent
 
         private static void Write(string line)
         {
-            File.AppendAllText(ConfigurationManager.AppSettings["PrintLog"], line + "\n");
+            File.AppendAllText(SystemManagement.Params.Params.GetParaValue("PrintLog"), line + "\n");
         }
     }
 }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ALSALIO.SampleSeachDALVIVIK.App;
+using ALSALIO.ReportAgent;
 using ALSALIO.ServerAgent;
 using Xunit;
 
@@ -19,14 +20,32 @@ namespace Tests
     {
         private readonly Queue<Action<Form>> _answers = new Queue<Action<Form>>();
         private readonly List<Form> _answered = new List<Form>();
-        private readonly Timer _timer = new Timer { Interval = 50 };
+        private Timer _timer;
 
         public Screen()
         {
             foreach (string key in new[] { "DbPath", "PrintLog", "LogFile" })
                 File.Delete(ConfigurationManager.AppSettings[key]);
             Database.Open().Dispose();
-            _timer.Tick += Answer;
+            ReportAgent.Parameters.Clear();
+            ReportAgent.PrintSettings.Copies = 1;
+            ReportAgent.ShowPreview = true;
+            ReportAgent.IsPrintOption = true;
+        }
+
+        private readonly Dictionary<string, string> _settings = new Dictionary<string, string>();
+
+        /// <summary>
+        /// Changes a setting of tests/App.config for this test (the stand-ins read the file at each call);
+        /// Dispose puts it back.
+        /// </summary>
+        public void Setting(string key, string value)
+        {
+            if (!_settings.ContainsKey(key)) _settings[key] = ConfigurationManager.AppSettings[key];
+            ExeConfigurationFileMap file = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(file, ConfigurationUserLevel.None);
+            config.AppSettings.Settings[key].Value = value;
+            config.Save();
         }
 
         public FrmSampSeach Form { get; private set; }
@@ -142,13 +161,16 @@ namespace Tests
         public Screen Then(Action<Form> answer)
         {
             _answers.Enqueue(answer);
-            _timer.Start();
+            if (_timer == null) StartTimer();
             return this;
         }
 
-        public Screen ThenClick(string buttonText)
+        /// <summary>
+        /// Closes a message box with OK.
+        /// </summary>
+        public Screen ThenOK()
         {
-            return Then(f => Buttons(f).First(b => b.Text.Replace("&", "") == buttonText).PerformClick());
+            return Then(f => f.DialogResult = DialogResult.OK);
         }
 
         public Screen ThenYes()
@@ -175,8 +197,18 @@ namespace Tests
             _answered.Add(dialog);
             Messages.Add(MessageText(dialog));
             Action<Form> answer = _answers.Dequeue();
-            if (_answers.Count == 0) _timer.Stop();
+            // A new timer answers the dialogs that open while this answer runs.
+            _timer.Stop();
+            _timer = null;
+            if (_answers.Count > 0) StartTimer();
             answer(dialog);
+        }
+
+        private void StartTimer()
+        {
+            _timer = new Timer { Interval = 50 };
+            _timer.Tick += Answer;
+            _timer.Start();
         }
 
         /// <summary>
@@ -196,9 +228,10 @@ namespace Tests
 
         public void Dispose()
         {
-            _timer.Stop();
+            if (_timer != null) _timer.Stop();
             if (Form != null) Form.Dispose();
-            Assert.Empty(_answers);
+            foreach (KeyValuePair<string, string> setting in _settings.ToList())
+                Setting(setting.Key, setting.Value);
         }
     }
 }

@@ -1,7 +1,6 @@
 // Part of the server replacement (stands in for the application server and its database): one SQLite file,
 // named by setting DbPath and created from schema.sql when it is missing.
 using System;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -13,7 +12,7 @@ namespace ALSALIO.ServerAgent
     {
         public static SqliteConnection Open()
         {
-            string path = ConfigurationManager.AppSettings["DbPath"];
+            string path = SystemManagement.Params.Params.GetParaValue("DbPath");
             bool create = !File.Exists(path);
             SqliteConnection conn = new SqliteConnection("Data Source=" + path);
             conn.Open();
