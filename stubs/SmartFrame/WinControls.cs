@@ -63,6 +63,19 @@ namespace SmartFrame.UI.WinControls
     public class DataGrid : DataGridView
     {
         public object MyValue { get; set; }
+
+        /// <summary>
+        /// While a bound row is being removed, Mono moves the selection onto rows that have no bound item yet;
+        /// the selection is reported once every selected row is bound again.
+        /// </summary>
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            foreach (DataGridViewCell cell in SelectedCells)
+            {
+                if (DataSource != null && Rows[cell.RowIndex].DataBoundItem == null) return;
+            }
+            base.OnSelectionChanged(e);
+        }
     }
 
     public class Panel : System.Windows.Forms.Panel
