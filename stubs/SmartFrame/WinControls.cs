@@ -47,7 +47,10 @@ namespace SmartFrame.UI.WinControls
             bool valid = Text.Length == 0 || (Text.Trim().Length == Text.Length && decimal.TryParse(Text, System.Globalization.NumberStyles.None, null, out value) && value <= MaxValue);
             if (!valid)
             {
+                // The rejected characters are taken out and the caret stays where the user typed.
+                int caret = Math.Max(0, SelectionStart - (Text.Length - _lastText.Length));
                 Text = _lastText;
+                SelectionStart = Math.Min(caret, Text.Length);
                 return;
             }
             _lastText = Text;
