@@ -18,10 +18,8 @@ namespace Tests
         {
             string file = Path.GetFullPath("export.xls");
             File.Delete(file);
-            using (Screen screen = new Screen())
+            using (Screen screen = Screen.Queried())
             {
-                Screen.Seed();
-                screen.Query();
                 screen.Select(0, 2);
                 screen.Menu("tsmipitch").PerformClick();
                 screen.Then(f =>
@@ -69,10 +67,8 @@ namespace Tests
             string saved = File.ReadAllText(SettingFile);
             try
             {
-                using (Screen screen = new Screen())
+                using (Screen screen = Screen.Queried())
                 {
-                    Screen.Seed();
-                    screen.Query();
                     screen.Then(f =>
                     {
                         ListBox export = Screen.Find<ListBox>(f, "lstExport");

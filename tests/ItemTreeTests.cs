@@ -13,9 +13,7 @@ namespace Tests
     {
         private static Screen TreeShown()
         {
-            Screen screen = new Screen();
-            Screen.Seed();
-            screen.Query();
+            Screen screen = Screen.Queried();
             screen.Select(0);
             screen.Find<TabControl>("tabControl1").SelectedIndex = 1;
             return screen;

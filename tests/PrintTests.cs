@@ -8,18 +8,10 @@ namespace Tests
 {
     public class PrintTests
     {
-        private static Screen Queried()
-        {
-            Screen screen = new Screen();
-            Screen.Seed();
-            screen.Query();
-            return screen;
-        }
-
         [Fact]
         public void ConsignmentAndInspectionSheetUseTheirCopyCounts()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Select(2);
                 screen.Menu("tsmi打印委托协议书").PerformClick();
@@ -35,7 +27,7 @@ namespace Tests
         [Fact]
         public void CollectionRecordPrintsTheFirstSampleAndCoversOnePerSelectedRow()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Select(0, 2);
                 screen.Menu("tsmi样品采集记录").PerformClick();
@@ -52,7 +44,7 @@ namespace Tests
         [Fact]
         public void RegistersAndRetainedLedgerPrintTheJoinedCodes()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Select(0, 1, 2);
                 screen.Menu("tsmi检验样品登记").PerformClick();
@@ -88,7 +80,7 @@ namespace Tests
         [Fact]
         public void PriceSheetPrintsThePricingCodeOnlyWhenPricingIsOnAndPriced()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 Screen.Sql("insert into LsRealPrice values ('P1', 'HJ2026001', 'S2026001')");
                 screen.Select(0);
@@ -117,7 +109,7 @@ namespace Tests
         [Fact]
         public void HandoverSheetIsCreatedAfterYesThenReprintedWithItsDepartment()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Select(0, 1, 2);
                 screen.Then(f => PickDept(f, "理化室")).ThenYes();
@@ -139,7 +131,7 @@ namespace Tests
         [Fact]
         public void HandoverSheetRefusesSamplesFromTwoSheets()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 Screen.Sql("insert into LsDeliver values ('261201001', 'S2026001', '理化室'), ('261201002', 'S2026002', '理化室')");
                 screen.Select(0, 2);
@@ -153,7 +145,7 @@ namespace Tests
         [Fact]
         public void RecordViewPrintsTheChosenStoredRecord()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 Screen.Sql("insert into LsSampRecord values ('R1', 'S2026001', '理化原始记录', '2026-12-01 10:00:00', @p0), ('R2', 'S2026001', '微生物原始记录', '2026-12-02 10:00:00', @p1)", new byte[5], new byte[7]);
                 screen.Select(0);
@@ -180,7 +172,7 @@ namespace Tests
         [Fact]
         public void ReportPrintPrintsTheStoredReportsOfTheTickedSamples()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 Screen.Sql("insert into LsSampRpt values ('1', 'S2026001', '理化室', '0101', @p0), ('2', 'S2026001', '微生物室', '0101', @p1), ('3', 'S2026002', '理化室', '0102', @p2)", new byte[3], new byte[4], new byte[6]);
                 screen.Menu("tsmiALLpitch").PerformClick();
@@ -197,7 +189,7 @@ namespace Tests
         [Fact]
         public void HandoverAndLabelPrintsGoPerDepartmentAndSubSample()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Menu("tsmiALLpitch").PerformClick();
                 screen.Then(f => PrintAll(f, d => Screen.Find<CheckBox>(d, "chkIsPre").Checked = false));
@@ -226,7 +218,7 @@ namespace Tests
         [Fact]
         public void NewHandoverPrintsForThePickedDepartmentAndRemovesSamples()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 Screen.Sql("insert into LsDeliver values ('261201001', 'S2026002', '理化室')");
                 screen.Select(0, 2);

@@ -11,10 +11,8 @@ namespace Tests
         [Fact]
         public void QueryFillsTheGridAndCountsSamplesAndSubSamples()
         {
-            using (Screen screen = new Screen())
+            using (Screen screen = Screen.Queried())
             {
-                Screen.Seed();
-                screen.Query();
 
                 Assert.Equal(new[] { "S2026001/1", "S2026001/2", "S2026002/1" }, screen.Rows());
                 Assert.Equal("饮料", screen.Grid.Rows[0].Cells["CateNames"].FormattedValue);
@@ -26,10 +24,8 @@ namespace Tests
         [Fact]
         public void SelectingARowFillsTheWorkflowAndTheItemTreeWithConclusionNames()
         {
-            using (Screen screen = new Screen())
+            using (Screen screen = Screen.Queried())
             {
-                Screen.Seed();
-                screen.Query();
                 screen.Select(0);
                 DataGridView workFlow = screen.Find<DataGridView>("dgWorkFlow");
                 Assert.Equal(new[] { "登记", "检测" }, workFlow.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["WorkItemName"].Value));
@@ -44,10 +40,8 @@ namespace Tests
         [Fact]
         public void AnEmptyResultClearsBothTabs()
         {
-            using (Screen screen = new Screen())
+            using (Screen screen = Screen.Queried())
             {
-                Screen.Seed();
-                screen.Query();
                 screen.Select(0);
                 screen.Find<TabControl>("tabControl1").SelectedIndex = 1;
                 Assert.NotEmpty(screen.Tree());
@@ -65,10 +59,8 @@ namespace Tests
         [Fact]
         public void TickMenusSetSelectedSampOnTheSelectedOrAllRows()
         {
-            using (Screen screen = new Screen())
+            using (Screen screen = Screen.Queried())
             {
-                Screen.Seed();
-                screen.Query();
                 Func<bool[]> ticked = () => screen.Grid.Rows.Cast<DataGridViewRow>().Select(r => (bool)((DataRowView)r.DataBoundItem)["SelectedSamp"]).ToArray();
 
                 screen.Select(1);
@@ -87,10 +79,8 @@ namespace Tests
         [Fact]
         public void SyncingItemOrderResortsTheTree()
         {
-            using (Screen screen = new Screen())
+            using (Screen screen = Screen.Queried())
             {
-                Screen.Seed();
-                screen.Query();
                 screen.Select(0);
                 screen.Find<TabControl>("tabControl1").SelectedIndex = 1;
                 Assert.StartsWith("菌落总数", screen.Tree()[0]);

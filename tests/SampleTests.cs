@@ -9,18 +9,10 @@ namespace Tests
 {
     public class SampleTests
     {
-        private static Screen Queried()
-        {
-            Screen screen = new Screen();
-            Screen.Seed();
-            screen.Query();
-            return screen;
-        }
-
         [Fact]
         public void ViewingOpensTheSampleFormOfItsFormTypeReadOnly()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 string title = null;
                 bool readOnly = false, saveShown = true;
@@ -47,7 +39,7 @@ namespace Tests
         [Fact]
         public void EditingSavesTheChangedFieldsForTheNextQuery()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Select(0);
                 screen.Then(f =>
@@ -88,7 +80,7 @@ namespace Tests
         [Fact]
         public void DeletingRecordsTheNumberAndRemovesTheSampleAndItsWorkflow()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Select(1);
                 screen.ThenYes().ThenOK();
@@ -106,7 +98,7 @@ namespace Tests
         [Fact]
         public void DeletingAnsweredNoOrWithoutPermissionChangesNothing()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 screen.Select(0);
                 screen.ThenNo();
@@ -125,7 +117,7 @@ namespace Tests
         [Fact]
         public void MonitorListsTheWorkflowStepsInOrder()
         {
-            using (Screen screen = Queried())
+            using (Screen screen = Screen.Queried())
             {
                 string[] steps = null;
                 screen.Select(0);

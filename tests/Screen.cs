@@ -79,6 +79,17 @@ namespace Tests
         }
 
         /// <summary>
+        /// A new screen over the rows of Seed, queried with the default filters.
+        /// </summary>
+        public static Screen Queried()
+        {
+            Screen screen = new Screen();
+            Seed();
+            screen.Query();
+            return screen;
+        }
+
+        /// <summary>
         /// Opens the screen and runs 查询 with the default filters.
         /// </summary>
         public FrmSampSeach Query()
@@ -181,11 +192,6 @@ namespace Tests
         public Screen ThenNo()
         {
             return Then(f => f.DialogResult = DialogResult.No);
-        }
-
-        public static IEnumerable<Button> Buttons(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => (c is Button ? new[] { (Button)c } : new Button[0]).Concat(Buttons(c)));
         }
 
         public List<string> Messages = new List<string>();
