@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ALSALIO.SampleSeachDALVIVIK.App;
 using ALSALIO.ReportAgent;
 using ALSALIO.ServerAgent;
-using Xunit;
 
 namespace Tests
 {
