@@ -730,7 +730,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 if (dgSampPub.SelectedCells.Count > 0)
                 {
                     DataRowView selectRow = drList[0];
-                    if (selectRow["FormType"] == DBNull.Value && selectRow["FormType"].ToString().Equals(""))
+                    if (selectRow["FormType"] == DBNull.Value || selectRow["FormType"].ToString().Equals(""))
                     {
                         Show("样品窗体号不能为空，请检查！");
                         return;

@@ -16,6 +16,7 @@ namespace Tests
 
                 Assert.Equal(new[] { "S2026001/1", "S2026001/2", "S2026002/1" }, screen.Rows());
                 Assert.Equal("饮料", screen.Grid.Rows[0].Cells["CateNames"].FormattedValue);
+                Assert.Equal("合格", screen.Grid.Rows[0].Cells["ResultFlag"].FormattedValue);
                 Assert.Equal("查询的样品条数为:2", screen.Find<Label>("lblallsampcount").Text);
                 Assert.Equal("查询的子样品条数为:3", screen.Find<Label>("lblsampcount").Text);
             }

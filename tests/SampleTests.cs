@@ -65,7 +65,7 @@ namespace Tests
             {
                 Screen.Seed();
                 Screen.Sql("update LsSampPub set FormType = '9' where SampCode = 'S2026002'");
-                Screen.Sql("update LsSampPub set FormType = null where SampCode = 'S2026001'");
+                Screen.Sql("update LsSampPub set FormType = '' where SampCode = 'S2026001'");
                 screen.Query();
                 screen.Select(2);
                 screen.Menu("tsmiSeleSampInfo").PerformClick();

@@ -1,7 +1,8 @@
 // Replacement for the vendor's TreeList (DevExpress), which no registry serves: a working tree list over a
 // DataView. It shows the visible columns by VisibleIndex, children (ParentFieldName = parent's KeyFieldName)
 // indented under their parent with RootValue rows at the top, lookup columns by their DisplayMember and
-// check columns as check boxes. Selection holds the selected nodes; node[field] reads and writes the row.
+// check columns as check boxes, on the grid stand-in (a right-click keeps the selection). Selection holds
+// the selected nodes; node[field] reads and writes the row.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,7 +18,7 @@ namespace DevExpress.XtraTreeList
 {
     public class TreeList : Control, ISupportInitialize
     {
-        private readonly DataGridView _grid = new DataGridView();
+        private readonly SmartFrame.UI.WinControls.DataGrid _grid = new SmartFrame.UI.WinControls.DataGrid();
         private readonly List<TreeListNode> _nodes = new List<TreeListNode>();
         private object _dataSource;
 

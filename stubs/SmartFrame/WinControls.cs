@@ -1,6 +1,8 @@
 // Stand-in for the shell's UI framework (SmartFrame.UI.WinControls): thin subclasses of the WinForms
 // controls with the properties the designer files set.
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace SmartFrame.UI.WinControls
@@ -78,6 +80,39 @@ namespace SmartFrame.UI.WinControls
                 if (DataSource != null && Rows[cell.RowIndex].DataBoundItem == null) return;
             }
             base.OnSelectionChanged(e);
+        }
+
+        /// <summary>
+        /// For Mono: its combo column draws the raw value. As on .NET, the cell shows the DisplayMember of the
+        /// list item whose ValueMember equals the value converted to the item's type.
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
+            if (column != null && column.DataSource is IEnumerable && e.Value != null && e.Value != DBNull.Value)
+            {
+                foreach (object item in (IEnumerable)column.DataSource)
+                {
+                    PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                    object itemValue = properties[column.ValueMember].GetValue(item);
+                    if (itemValue != null && itemValue.Equals(Convert.ChangeType(e.Value, itemValue.GetType())))
+                    {
+                        e.Value = properties[column.DisplayMember].GetValue(item);
+                        e.FormattingApplied = true;
+                        break;
+                    }
+                }
+            }
+            base.OnCellFormatting(e);
+        }
+
+        /// <summary>
+        /// For Mono: a right-click selects the clicked row alone. As on .NET, it leaves the selection as it is,
+        /// and the context menu still opens.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right) base.OnMouseDown(e);
         }
     }
 
