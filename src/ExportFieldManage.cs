@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Xml;
 
@@ -124,20 +125,20 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 			sb.Append("<fieldList>");
 			foreach(Field field in _fieldList)
 			{
-				sb.AppendFormat("<field name=\"{0}\" displayName=\"{1}\" />", field.Name, field.DisplayName);
+				sb.AppendFormat("<field name=\"{0}\" displayName=\"{1}\" />", SecurityElement.Escape(field.Name), SecurityElement.Escape(field.DisplayName));
 			}
 			sb.Append("</fieldList>");
 
-			sb.AppendFormat("<templateList defaultTemplate=\"{0}\">",_defaultTemplateName);
+			sb.AppendFormat("<templateList defaultTemplate=\"{0}\">",SecurityElement.Escape(_defaultTemplateName));
 			foreach (ExportFieldTemplate template in _templateList)
 			{
-				sb.AppendFormat("<template name =\"{0}\">", template.Name);
+				sb.AppendFormat("<template name =\"{0}\">", SecurityElement.Escape(template.Name));
 				// Only the exported fields are written; NotExportFieldList is rebuilt from the
 				// field list on the next read.
 				sb.Append("<exportFieldList>");
 				foreach (Field field in template.ExportFieldList)
 				{
-					sb.AppendFormat("<exportField name=\"{0}\" displayName=\"{1}\" />", field.Name, field.DisplayName);
+					sb.AppendFormat("<exportField name=\"{0}\" displayName=\"{1}\" />", SecurityElement.Escape(field.Name), SecurityElement.Escape(field.DisplayName));
 				}
 				sb.Append("</exportFieldList>");
 				sb.Append("</template>");
@@ -147,7 +148,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 			sb.Append("</setting>");
 
 			// Building the text and reparsing it into the document replaces whatever was loaded;
-			// text that breaks the XML makes this throw before the file is written.
+			// the names are escaped, so any text makes valid XML.
 			_doc.InnerXml = sb.ToString();
 			_doc.Save(fileName);
 		}

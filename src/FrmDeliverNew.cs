@@ -118,7 +118,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 // The report category is read from the first row only.
                 string CateID = _drv[0].Row["CateID"].ToString();
                 ReportAgent.ReportAgent.Parameters["SampCode"] = sampeCodeList;
-                ReportAgent.ReportAgent.Parameters["DeptName"] = comDeptName.SelectedItem.ToString();
+                ReportAgent.ReportAgent.Parameters["DeptName"] = comDeptName.Text.Trim();
                 // The copy count comes from the DeliverItemPrintAumount parameter, converted to
                 // Int16.
                 ReportAgent.ReportAgent.PrintSettings.Copies = Convert.ToInt16(Params.GetParaValue("DeliverItemPrintAumount"));
@@ -136,7 +136,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             List<string> removeList = new List<string>(); ;
 
             // Only selected items whose text matches a SampCode in the rows are removed from the
-            // list; each code is collected once.
+            // list and from the rows that print reads; each code is collected once.
             foreach (ListViewItem item in listViewSampleAndDeliver.SelectedItems)
             {
                 foreach (DataRowView drv in _drv)
@@ -151,6 +151,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                     }
                 }
             }
+            _drv.RemoveAll(drv => removeList.Contains(drv["SampCode"].ToString()));
             try
             {
                 // One service call covers all collected codes, made after the list view has been

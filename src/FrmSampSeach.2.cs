@@ -463,100 +463,106 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             {
                 throw new Exception("无法创建Excel对象，可能您的机子未安装Excel");
             }
-            xlApp.Workbooks.Add(true);
-
-
-            // This map goes from header text to a 1-based Excel column. Grid columns take the
-            // first numbers and test items are appended after them.
-            Dictionary<string, int> columnIndexs = new Dictionary<string, int>();
-            // 将列名写在第一行
-            int currentColumnIndex = 1;
-            // 取得要导出的列
-            List<DataGridViewColumn> columns = this.SelectColumnListFT();
-            foreach (DataGridViewColumn column in columns)
+            try
             {
-                columnIndexs.Add(column.HeaderText, currentColumnIndex);
-                currentColumnIndex++;
-            }
-            //获取送检项目列表
-            DataTable item = this._querysampinfo.GetSampItembyItem(this.GetSampItemByItemFT());
-            foreach (DataRow dr in item.Rows)
-            {
-                // An item whose name matches a grid header or an earlier item reuses that column
-                // instead of adding one.
-                if (!columnIndexs.ContainsKey(dr["ItemName"].ToString()))
-                {
-                    columnIndexs.Add(dr["ItemName"].ToString(), currentColumnIndex);
-                    currentColumnIndex++;
-                }
-
-            }
+                xlApp.Workbooks.Add(true);
 
 
-            // 取得表头，并插入excel
-            foreach (string col in columnIndexs.Keys)
-            {
-                // Row 1 is the header, so sample data starts at row 2.
-                xlApp.Cells[1, columnIndexs[col]] = col;
-            }
-
-            int toatalCount = 1, failCount = 0;
-            for (int rowindex = 0; rowindex < (this.dgSampPub.Rows.Count); rowindex++)
-            {
-                DataRowView dr = this.dgSampPub.Rows[rowindex].DataBoundItem as DataRowView;
-                // Rows that are not ticked are skipped and take no Excel row, so the ticked
-                // samples stay contiguous.
-                if (!Convert.ToBoolean(dr["SelectedSamp"]))
-                {
-                    continue;
-                }
-                toatalCount++;
+                // This map goes from header text to a 1-based Excel column. Grid columns take the
+                // first numbers and test items are appended after them.
+                Dictionary<string, int> columnIndexs = new Dictionary<string, int>();
+                // 将列名写在第一行
+                int currentColumnIndex = 1;
+                // 取得要导出的列
+                List<DataGridViewColumn> columns = this.SelectColumnListFT();
                 foreach (DataGridViewColumn column in columns)
                 {
-                    // A cell with a null Value throws here.
-                    string value = this.dgSampPub.Rows[rowindex].Cells[column.Index].Value.ToString();
-                    // The leading apostrophe makes Excel store the value as text, so codes keep
-                    // leading zeros and are not turned into numbers or dates.
-                    xlApp.Cells[toatalCount, (columnIndexs[column.HeaderText])] = "'" + value;
+                    columnIndexs.Add(column.HeaderText, currentColumnIndex);
+                    currentColumnIndex++;
                 }
-                DataRowView drv1 = this.dgSampPub.Rows[rowindex].DataBoundItem as DataRowView;
-                DataTable itemInfo = this._querysampinfo.QuerySampItemInfo(drv1["SampCode"].ToString(), drv1["SubID"].ToString(), Common.User.CurrentUser.UserID, "0").Tables["LsSampItem"];
-                bool flag = false;
-                foreach (DataRow dr2 in itemInfo.Rows)
+                //获取送检项目列表
+                DataTable item = this._querysampinfo.GetSampItembyItem(this.GetSampItemByItemFT());
+                foreach (DataRow dr in item.Rows)
                 {
-                    // Any item whose ResultFlag is not "1" marks the whole sample as failed, and
-                    // it is counted once.
-                    if (dr2["ResultFlag"].ToString() != "1")
+                    // An item whose name matches a grid header or an earlier item reuses that column
+                    // instead of adding one.
+                    if (!columnIndexs.ContainsKey(dr["ItemName"].ToString()))
                     {
-                        flag = true;
-
+                        columnIndexs.Add(dr["ItemName"].ToString(), currentColumnIndex);
+                        currentColumnIndex++;
                     }
-                    string value = dr2["ResultValue"].ToString();
-                    // An item name that was not in the header map throws KeyNotFoundException.
-                    xlApp.Cells[toatalCount, (columnIndexs[dr2["ItemName"].ToString()])] = value;
-                }
-                if (flag) failCount++;
-            }
-            toatalCount++;
-            xlApp.Cells[toatalCount, 1] = "总件数 ";
-            xlApp.Cells[toatalCount, 2] = toatalCount - 2;
-            toatalCount++;
-            xlApp.Cells[toatalCount, 1] = "合格件数 ";
-            xlApp.Cells[toatalCount, 2] = (toatalCount - 3 - failCount);
-            toatalCount++;
-            xlApp.Cells[toatalCount, 1] = "不合格件数 ";
-            xlApp.Cells[toatalCount, 2] = failCount;
 
-            xlApp.Columns.EntireColumn.AutoFit();
-            xlApp.Visible = p;
-            // ".XLS" is always appended to the given name, and the file is saved in Excel 97-95
-            // format.
-            xlApp.ActiveWorkbook.SaveAs(saveFileName + ".XLS", Excel.XlFileFormat.xlExcel9795, null, null, false, false, Excel.XlSaveAsAccessMode.xlExclusive, null, null, null, null, null);
-            // The application is quit and the reference dropped so the Excel process can end after
-            // saving.
-            xlApp.Quit();
-            xlApp = null;
-            System.GC.Collect(); 
+                }
+
+
+                // 取得表头，并插入excel
+                foreach (string col in columnIndexs.Keys)
+                {
+                    // Row 1 is the header, so sample data starts at row 2.
+                    xlApp.Cells[1, columnIndexs[col]] = col;
+                }
+
+                int toatalCount = 1, failCount = 0;
+                for (int rowindex = 0; rowindex < (this.dgSampPub.Rows.Count); rowindex++)
+                {
+                    DataRowView dr = this.dgSampPub.Rows[rowindex].DataBoundItem as DataRowView;
+                    // Rows that are not ticked are skipped and take no Excel row, so the ticked
+                    // samples stay contiguous.
+                    if (!Convert.ToBoolean(dr["SelectedSamp"]))
+                    {
+                        continue;
+                    }
+                    toatalCount++;
+                    foreach (DataGridViewColumn column in columns)
+                    {
+                        // A cell with a null Value throws here.
+                        string value = this.dgSampPub.Rows[rowindex].Cells[column.Index].Value.ToString();
+                        // The leading apostrophe makes Excel store the value as text, so codes keep
+                        // leading zeros and are not turned into numbers or dates.
+                        xlApp.Cells[toatalCount, (columnIndexs[column.HeaderText])] = "'" + value;
+                    }
+                    DataRowView drv1 = this.dgSampPub.Rows[rowindex].DataBoundItem as DataRowView;
+                    DataTable itemInfo = this._querysampinfo.QuerySampItemInfo(drv1["SampCode"].ToString(), drv1["SubID"].ToString(), Common.User.CurrentUser.UserID, "0").Tables["LsSampItem"];
+                    bool flag = false;
+                    foreach (DataRow dr2 in itemInfo.Rows)
+                    {
+                        // Any item whose ResultFlag is not "1" marks the whole sample as failed, and
+                        // it is counted once.
+                        if (dr2["ResultFlag"].ToString() != "1")
+                        {
+                            flag = true;
+
+                        }
+                        string value = dr2["ResultValue"].ToString();
+                        // An item name that was not in the header map throws KeyNotFoundException.
+                        xlApp.Cells[toatalCount, (columnIndexs[dr2["ItemName"].ToString()])] = value;
+                    }
+                    if (flag) failCount++;
+                }
+                toatalCount++;
+                xlApp.Cells[toatalCount, 1] = "总件数 ";
+                xlApp.Cells[toatalCount, 2] = toatalCount - 2;
+                toatalCount++;
+                xlApp.Cells[toatalCount, 1] = "合格件数 ";
+                xlApp.Cells[toatalCount, 2] = (toatalCount - 3 - failCount);
+                toatalCount++;
+                xlApp.Cells[toatalCount, 1] = "不合格件数 ";
+                xlApp.Cells[toatalCount, 2] = failCount;
+
+                xlApp.Columns.EntireColumn.AutoFit();
+                xlApp.Visible = p;
+                // ".XLS" is always appended to the given name, and the file is saved in Excel 97-95
+                // format.
+                xlApp.ActiveWorkbook.SaveAs(saveFileName + ".XLS", Excel.XlFileFormat.xlExcel9795, null, null, false, false, Excel.XlSaveAsAccessMode.xlExclusive, null, null, null, null, null);
+            }
+            finally
+            {
+                // The application is quit and the reference dropped so the Excel process can end after
+                // saving or after a failed export.
+                xlApp.Quit();
+                xlApp = null;
+                System.GC.Collect(); 
+            }
 
         }
         /// <summary>
@@ -635,62 +641,68 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             {
                 throw new Exception("无法创建Excel对象，可能您的机子未安装Excel");
             }
-            xlApp.Workbooks.Add(true);
+            try
+            {
+                xlApp.Workbooks.Add(true);
 
            
-            Dictionary<string, int> columnIndexs = new Dictionary<string, int>();
-            // 将列名写在第一行
-            int currentColumnIndex = 1;
-            // 取得要导出的列
-            List<DataGridViewColumn> columns = this.SelectColumnList();
-            foreach (DataGridViewColumn column in columns)
-            {
-                columnIndexs.Add(column.HeaderText, currentColumnIndex);
-                currentColumnIndex++;
-            }
-            //获取送检项目列表
-            DataTable item = this._querysampinfo.GetSampItembyItem(this.GetSampItemByItem());
-            foreach (DataRow dr in item.Rows)
-            {
-                if (!columnIndexs.ContainsKey(dr["ItemName"].ToString()))
-                {
-                    columnIndexs.Add(dr["ItemName"].ToString(), currentColumnIndex);
-                    currentColumnIndex++;
-                }
-                
-            }
-
-
-            // 取得表头，并插入excel
-            foreach (string col in columnIndexs.Keys)
-            {
-                xlApp.Cells[1, columnIndexs[col]] = col;
-            }
-
-            // rowindex is 1-based. Grid row rowindex-1 goes to Excel row rowindex+1, below the
-            // header.
-            for (int rowindex = 1; rowindex <= this.dgSampPub.Rows.Count; rowindex++)
-            {
+                Dictionary<string, int> columnIndexs = new Dictionary<string, int>();
+                // 将列名写在第一行
+                int currentColumnIndex = 1;
+                // 取得要导出的列
+                List<DataGridViewColumn> columns = this.SelectColumnList();
                 foreach (DataGridViewColumn column in columns)
                 {
-                    string value = this.dgSampPub.Rows[rowindex - 1].Cells[column.Index].Value.ToString();
-                    xlApp.Cells[rowindex + 1, (columnIndexs[column.HeaderText])] = "'" + value;
+                    columnIndexs.Add(column.HeaderText, currentColumnIndex);
+                    currentColumnIndex++;
                 }
-                DataRowView drv1 = this.dgSampPub.Rows[rowindex - 1].DataBoundItem as DataRowView;
-                DataTable itemInfo = this._querysampinfo.QuerySampItemInfo(drv1["SampCode"].ToString(), drv1["SubID"].ToString(),  Common.User.CurrentUser.UserID, "0").Tables["LsSampItem"];
-                foreach (DataRow dr in itemInfo.Rows)
+                //获取送检项目列表
+                DataTable item = this._querysampinfo.GetSampItembyItem(this.GetSampItemByItem());
+                foreach (DataRow dr in item.Rows)
                 {
-                    // This export writes StdValueR, while the FT export writes ResultValue.
-                    string value = dr["StdValueR"].ToString();
-                    xlApp.Cells[rowindex + 1, (columnIndexs[dr["ItemName"].ToString()])] = value;
+                    if (!columnIndexs.ContainsKey(dr["ItemName"].ToString()))
+                    {
+                        columnIndexs.Add(dr["ItemName"].ToString(), currentColumnIndex);
+                        currentColumnIndex++;
+                    }
+                
                 }
+
+
+                // 取得表头，并插入excel
+                foreach (string col in columnIndexs.Keys)
+                {
+                    xlApp.Cells[1, columnIndexs[col]] = col;
+                }
+
+                // rowindex is 1-based. Grid row rowindex-1 goes to Excel row rowindex+1, below the
+                // header.
+                for (int rowindex = 1; rowindex <= this.dgSampPub.Rows.Count; rowindex++)
+                {
+                    foreach (DataGridViewColumn column in columns)
+                    {
+                        string value = this.dgSampPub.Rows[rowindex - 1].Cells[column.Index].Value.ToString();
+                        xlApp.Cells[rowindex + 1, (columnIndexs[column.HeaderText])] = "'" + value;
+                    }
+                    DataRowView drv1 = this.dgSampPub.Rows[rowindex - 1].DataBoundItem as DataRowView;
+                    DataTable itemInfo = this._querysampinfo.QuerySampItemInfo(drv1["SampCode"].ToString(), drv1["SubID"].ToString(),  Common.User.CurrentUser.UserID, "0").Tables["LsSampItem"];
+                    foreach (DataRow dr in itemInfo.Rows)
+                    {
+                        // This export writes StdValueR, while the FT export writes ResultValue.
+                        string value = dr["StdValueR"].ToString();
+                        xlApp.Cells[rowindex + 1, (columnIndexs[dr["ItemName"].ToString()])] = value;
+                    }
+                }
+                xlApp.Columns.EntireColumn.AutoFit();
+                xlApp.Visible = p;
+                xlApp.ActiveWorkbook.SaveAs(saveFileName, Excel.XlFileFormat.xlExcel9795, null, null, false, false, Excel.XlSaveAsAccessMode.xlNoChange, null, null, null, null, null);
             }
-            xlApp.Columns.EntireColumn.AutoFit();
-            xlApp.Visible = p;
-            xlApp.ActiveWorkbook.SaveAs(saveFileName + ".XLS", Excel.XlFileFormat.xlExcel9795, null, null, false, false, Excel.XlSaveAsAccessMode.xlNoChange, null, null, null, null, null);
-            xlApp.Quit();
-            xlApp = null;
-            System.GC.Collect(); 
+            finally
+            {
+                xlApp.Quit();
+                xlApp = null;
+                System.GC.Collect(); 
+            }
             
         }
         private List<DataGridViewColumn> SelectColumnList()

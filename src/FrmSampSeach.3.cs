@@ -376,8 +376,8 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                     //先查找一下，已存在的交接单
                     DataTable dt = _querysampinfo.GetDeliverCorrespondSampCodeByTempPara(SampCode, DeptName);
 
-                    // No stored sheet for these samples: a new one is created only if the user
-                    // agrees, yet printing below runs either way.
+                    // No stored sheet for these samples: a new one is created and printed only if
+                    // the user agrees.
                     if (dt.Rows.Count == 0)
                     {
                         if (MessageBox.Show(this, "您选择的样品还没有打印交接单，是否生成新的交接单并打印？", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -401,6 +401,10 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                             }
 
                             _querysampinfo.Save(dt);
+                        }
+                        else
+                        {
+                            return;
                         }
                     }
                     else
@@ -454,9 +458,10 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             {
                 Show(aex.Message);
             }
-            catch
+            catch (Exception ex)
             {
                 Show("打印历史交接单出错，请查看日志");
+                _logger.WriteException(ex);
             }
             finally
             {

@@ -186,9 +186,10 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             if (SampleCode.Count == 0) return;
             FrmReportPrint frmReportPrint = new FrmReportPrint("打印报告", "报告", SampleCode);
             // Setting Owner lets FrmReportPrint reach back to this screen and keeps it in front
-            // while it is open as a modal dialog.
+            // while it is open as a modal dialog; disposing it takes it out of OwnedForms.
             frmReportPrint.Owner = this;
             frmReportPrint.ShowDialog();
+            frmReportPrint.Dispose();
         }
 
         private void tsmijjd_Click(object sender, EventArgs e)
@@ -198,6 +199,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             FrmReportPrint frmReportPrint = new FrmReportPrint("打印交接单", "交接单", SampleCode);
             frmReportPrint.Owner = this;
             frmReportPrint.ShowDialog();
+            frmReportPrint.Dispose();
         }
 
         private void tsmiLesgin_Click(object sender, EventArgs e)
@@ -209,6 +211,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             FrmReportPrint frmReportPrint = new FrmReportPrint("打印标签", "标签", SampleCode);
             frmReportPrint.Owner = this;
             frmReportPrint.ShowDialog();
+            frmReportPrint.Dispose();
         }
 
         private void 导出模板设置ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -74,7 +74,7 @@ namespace Tests
                         ListBox export = Screen.Find<ListBox>(f, "lstExport");
                         export.SelectedIndex = 3;
                         Screen.Find<Button>(f, "btnRemove").PerformClick();
-                        Screen.Find<TextBox>(f, "txtTemplateName").Text = "理化模板";
+                        Screen.Find<TextBox>(f, "txtTemplateName").Text = "理化&微生物";
                         Screen.Find<Button>(f, "btnNew").PerformClick();
                         Screen.Find<ListBox>(f, "lstNotExport").SelectedIndex = 0;
                         Screen.Find<Button>(f, "btnAdd").PerformClick();
@@ -95,7 +95,7 @@ namespace Tests
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load(SettingFile);
-                Assert.Equal("理化模板", doc.SelectSingleNode("/setting/templateList/@defaultTemplate").Value);
+                Assert.Equal("理化&微生物", doc.SelectSingleNode("/setting/templateList/@defaultTemplate").Value);
                 Assert.Equal(new[] { "SampCode", "SampName", "CateNames", "Delegation" },
                     doc.SelectNodes("/setting/templateList/template[@name='默认模板']/exportFieldList/exportField/@name").Cast<XmlNode>().Select(n => n.Value));
             }

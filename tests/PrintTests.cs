@@ -233,12 +233,13 @@ namespace Tests
                     samples.Items[1].Selected = true;
                     Screen.Find<Button>(f, "btnRemove").PerformClick();
                     Assert.Equal(new[] { "S2026001" }, samples.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    Screen.Find<Button>(f, "btnPrint").PerformClick();
                     f.Close();
                 }).ThenOK();
                 screen.Menu("tsmi新建交接单").PerformClick();
 
                 Assert.Equal("打印交接单失败:请选择科室！", screen.Messages[1]);
-                Assert.Equal(new[] { "交接单\t0101\t合同\t份数=2\t预览=True\tDeptName=理化室;SampCode=S2026001;S2026002" }, screen.PrintLog());
+                Assert.Equal(new[] { "交接单\t0101\t合同\t份数=2\t预览=True\tDeptName=理化室;SampCode=S2026001;S2026002", "交接单\t0101\t合同\t份数=2\t预览=True\tDeptName=理化室;SampCode=S2026001" }, screen.PrintLog());
                 Assert.Equal(0, ALSALIO.ServerAgent.Database.Query("LsDeliver", "select * from LsDeliver").Rows.Count);
             }
         }
