@@ -173,7 +173,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             ALSALIO.ReportAgent.ReportAgent.CreateReport_Out(ms);
         }
 
-        private void PrintLesgin()
+        private void PrintLabel()
         {
             if (dgReport.SelectedRows.Count == 0) return;
 
@@ -301,7 +301,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             }
             else if (PrintType.Equals("标签"))
             {
-                PrintLesgin();
+                PrintLabel();
             }
         }
 

@@ -103,14 +103,14 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmi检测报告封皮 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiReport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmijjd = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiLesgin = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiLabel = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiDeleSampInfo = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiEditSampInfo = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmipitch = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiCanelpitch = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiALLpitch = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiALLCanelpitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSelect = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiCancelSelect = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSelectAll = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiCancelSelectAll = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmExportTemplate = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
@@ -1087,10 +1087,10 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmiExcel,
             this.tsmiDeleSampInfo,
             this.tsmiEditSampInfo,
-            this.tsmipitch,
-            this.tsmiCanelpitch,
-            this.tsmiALLpitch,
-            this.tsmiALLCanelpitch,
+            this.tsmiSelect,
+            this.tsmiCancelSelect,
+            this.tsmiSelectAll,
+            this.tsmiCancelSelectAll,
             this.tsmExportTemplate});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(143, 334);
@@ -1157,7 +1157,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmi检测报告封皮,
             this.tsmiReport,
             this.tsmijjd,
-            this.tsmiLesgin});
+            this.tsmiLabel});
             this.tsmiprint.Name = "tsmiprint";
             this.tsmiprint.Size = new System.Drawing.Size(142, 22);
             this.tsmiprint.Text = "打印";
@@ -1248,12 +1248,12 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmijjd.Text = "打印交接单";
             this.tsmijjd.Click += new System.EventHandler(this.tsmijjd_Click);
             // 
-            // tsmiLesgin
+            // tsmiLabel
             // 
-            this.tsmiLesgin.Name = "tsmiLesgin";
-            this.tsmiLesgin.Size = new System.Drawing.Size(154, 22);
-            this.tsmiLesgin.Text = "打印标签";
-            this.tsmiLesgin.Click += new System.EventHandler(this.tsmiLesgin_Click);
+            this.tsmiLabel.Name = "tsmiLabel";
+            this.tsmiLabel.Size = new System.Drawing.Size(154, 22);
+            this.tsmiLabel.Text = "打印标签";
+            this.tsmiLabel.Click += new System.EventHandler(this.tsmiLabel_Click);
             // 
             // tsmiExcel
             // 
@@ -1279,33 +1279,33 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.tsmiEditSampInfo.Visible = false;
             this.tsmiEditSampInfo.Click += new System.EventHandler(this.tsmiEditSampInfo_Click);
             // 
-            // tsmipitch
+            // tsmiSelect
             // 
-            this.tsmipitch.Name = "tsmipitch";
-            this.tsmipitch.Size = new System.Drawing.Size(142, 22);
-            this.tsmipitch.Text = "选中";
-            this.tsmipitch.Click += new System.EventHandler(this.tsmipitch_Click);
+            this.tsmiSelect.Name = "tsmiSelect";
+            this.tsmiSelect.Size = new System.Drawing.Size(142, 22);
+            this.tsmiSelect.Text = "选中";
+            this.tsmiSelect.Click += new System.EventHandler(this.tsmiSelect_Click);
             // 
-            // tsmiCanelpitch
+            // tsmiCancelSelect
             // 
-            this.tsmiCanelpitch.Name = "tsmiCanelpitch";
-            this.tsmiCanelpitch.Size = new System.Drawing.Size(142, 22);
-            this.tsmiCanelpitch.Text = "取消选中";
-            this.tsmiCanelpitch.Click += new System.EventHandler(this.tsmiCanelpitch_Click);
+            this.tsmiCancelSelect.Name = "tsmiCancelSelect";
+            this.tsmiCancelSelect.Size = new System.Drawing.Size(142, 22);
+            this.tsmiCancelSelect.Text = "取消选中";
+            this.tsmiCancelSelect.Click += new System.EventHandler(this.tsmiCancelSelect_Click);
             // 
-            // tsmiALLpitch
+            // tsmiSelectAll
             // 
-            this.tsmiALLpitch.Name = "tsmiALLpitch";
-            this.tsmiALLpitch.Size = new System.Drawing.Size(142, 22);
-            this.tsmiALLpitch.Text = "全选";
-            this.tsmiALLpitch.Click += new System.EventHandler(this.tsmiALLpitch_Click);
+            this.tsmiSelectAll.Name = "tsmiSelectAll";
+            this.tsmiSelectAll.Size = new System.Drawing.Size(142, 22);
+            this.tsmiSelectAll.Text = "全选";
+            this.tsmiSelectAll.Click += new System.EventHandler(this.tsmiSelectAll_Click);
             // 
-            // tsmiALLCanelpitch
+            // tsmiCancelSelectAll
             // 
-            this.tsmiALLCanelpitch.Name = "tsmiALLCanelpitch";
-            this.tsmiALLCanelpitch.Size = new System.Drawing.Size(142, 22);
-            this.tsmiALLCanelpitch.Text = "取消全选";
-            this.tsmiALLCanelpitch.Click += new System.EventHandler(this.tsmiALLCanelpitch_Click);
+            this.tsmiCancelSelectAll.Name = "tsmiCancelSelectAll";
+            this.tsmiCancelSelectAll.Size = new System.Drawing.Size(142, 22);
+            this.tsmiCancelSelectAll.Text = "取消全选";
+            this.tsmiCancelSelectAll.Click += new System.EventHandler(this.tsmiCancelSelectAll_Click);
             // 
             // tsmExportTemplate
             // 

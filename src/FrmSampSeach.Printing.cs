@@ -655,7 +655,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 
                     // The loaded table is not used; only the tabs are rebuilt.
                     DataTable dt = _querysampinfo.GetItemByModeBlankCode(node["BlankCode"].ToString());
-                    GetTabCotrols();
+                    GetTabControls();
                 }
             }
             catch (Exception ex)
@@ -684,7 +684,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 _querysampinfo.Save(dtitem);
                 // AcceptChanges after saving so the same edits are not saved again.
                 dtitem.AcceptChanges();
-                GetTabCotrols();
+                GetTabControls();
             }
             catch (Exception ex)
             {

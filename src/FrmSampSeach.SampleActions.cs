@@ -288,7 +288,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                     // Item order is re-synced for every selected SampCode,SubID pair, and the tabs
                     // are then reloaded so they show the new order.
                     _querysampinfo.RefrushSampItemSort(sampcodes);
-                    GetTabCotrols();
+                    GetTabControls();
                 }
                
 
@@ -502,7 +502,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                     xlApp.Cells[1, columnIndexs[col]] = col;
                 }
 
-                int toatalCount = 1, failCount = 0;
+                int totalCount = 1, failCount = 0;
                 for (int rowindex = 0; rowindex < (this.dgSampPub.Rows.Count); rowindex++)
                 {
                     DataRowView dr = this.dgSampPub.Rows[rowindex].DataBoundItem as DataRowView;
@@ -512,14 +512,14 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                     {
                         continue;
                     }
-                    toatalCount++;
+                    totalCount++;
                     foreach (DataGridViewColumn column in columns)
                     {
                         // A cell with a null Value throws here.
                         string value = this.dgSampPub.Rows[rowindex].Cells[column.Index].Value.ToString();
                         // The leading apostrophe makes Excel store the value as text, so codes keep
                         // leading zeros and are not turned into numbers or dates.
-                        xlApp.Cells[toatalCount, (columnIndexs[column.HeaderText])] = "'" + value;
+                        xlApp.Cells[totalCount, (columnIndexs[column.HeaderText])] = "'" + value;
                     }
                     DataRowView drv1 = this.dgSampPub.Rows[rowindex].DataBoundItem as DataRowView;
                     DataTable itemInfo = this._querysampinfo.QuerySampItemInfo(drv1["SampCode"].ToString(), drv1["SubID"].ToString(), Common.User.CurrentUser.UserID, "0").Tables["LsSampItem"];
@@ -535,19 +535,19 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                         }
                         string value = dr2["ResultValue"].ToString();
                         // An item name that was not in the header map throws KeyNotFoundException.
-                        xlApp.Cells[toatalCount, (columnIndexs[dr2["ItemName"].ToString()])] = value;
+                        xlApp.Cells[totalCount, (columnIndexs[dr2["ItemName"].ToString()])] = value;
                     }
                     if (flag) failCount++;
                 }
-                toatalCount++;
-                xlApp.Cells[toatalCount, 1] = "总件数 ";
-                xlApp.Cells[toatalCount, 2] = toatalCount - 2;
-                toatalCount++;
-                xlApp.Cells[toatalCount, 1] = "合格件数 ";
-                xlApp.Cells[toatalCount, 2] = (toatalCount - 3 - failCount);
-                toatalCount++;
-                xlApp.Cells[toatalCount, 1] = "不合格件数 ";
-                xlApp.Cells[toatalCount, 2] = failCount;
+                totalCount++;
+                xlApp.Cells[totalCount, 1] = "总件数 ";
+                xlApp.Cells[totalCount, 2] = totalCount - 2;
+                totalCount++;
+                xlApp.Cells[totalCount, 1] = "合格件数 ";
+                xlApp.Cells[totalCount, 2] = (totalCount - 3 - failCount);
+                totalCount++;
+                xlApp.Cells[totalCount, 1] = "不合格件数 ";
+                xlApp.Cells[totalCount, 2] = failCount;
 
                 xlApp.Columns.EntireColumn.AutoFit();
                 xlApp.Visible = p;
@@ -571,22 +571,21 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         /// <returns></returns>
         private List<DataGridViewColumn> SelectColumnListFT()
         {
-            // The indexes here are column indexes, despite the list name.
-            List<int> selectRows = new List<int>();
+            List<int> selectColumns = new List<int>();
             //循环每个单元格列索引
             for (int i = 0; i < dgSampPub.SelectedCells.Count; i++)
             {
-                int rowIndex = dgSampPub.SelectedCells[i].ColumnIndex;
-                if (!selectRows.Contains(rowIndex))
+                int columnIndex = dgSampPub.SelectedCells[i].ColumnIndex;
+                if (!selectColumns.Contains(columnIndex))
                 {
-                    selectRows.Add(rowIndex);
+                    selectColumns.Add(columnIndex);
                 }
             }
             //排序列索引
-            selectRows.Sort();
+            selectColumns.Sort();
             List<DataGridViewColumn> list = new List<DataGridViewColumn>();
             //循环列索引,获取对应的列对象
-            foreach (int i in selectRows)
+            foreach (int i in selectColumns)
             {
                 DataGridViewColumn dgc = dgSampPub.Columns[i];
                 list.Add(dgc);
@@ -707,21 +706,21 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         }
         private List<DataGridViewColumn> SelectColumnList()
         {
-            List<int> selectRows = new List<int>();
+            List<int> selectColumns = new List<int>();
             //循环每个单元格列索引
             for (int i = 0; i < dgSampPub.SelectedCells.Count; i++)
             {
-                int rowIndex = dgSampPub.SelectedCells[i].ColumnIndex;
-                if (!selectRows.Contains(rowIndex))
+                int columnIndex = dgSampPub.SelectedCells[i].ColumnIndex;
+                if (!selectColumns.Contains(columnIndex))
                 {
-                    selectRows.Add(rowIndex); 
+                    selectColumns.Add(columnIndex); 
                 }
             }
             //排序列索引
-            selectRows.Sort();
+            selectColumns.Sort();
             List<DataGridViewColumn> list = new List<DataGridViewColumn>();
             //循环列索引,获取对应的列对象
-            foreach (int i in selectRows)
+            foreach (int i in selectColumns)
             {
                 DataGridViewColumn dgc = dgSampPub.Columns[i];
                 list.Add(dgc);

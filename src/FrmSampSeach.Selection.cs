@@ -58,9 +58,9 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         }
         #endregion
 
-        private void tsmipitch_Click(object sender, EventArgs e)
+        private void tsmiSelect_Click(object sender, EventArgs e)
         {
-            // This touches only the rows that GetDataRowView returns. The "ALL" handlers below
+            // This touches only the rows that GetDataRowView returns. The SelectAll handlers below
             // walk every grid row instead.
             foreach (DataRowView dr in GetDataRowView())
             {
@@ -71,7 +71,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             dgSampPub.Refresh();
         }
 
-        private void tsmiCanelpitch_Click(object sender, EventArgs e)
+        private void tsmiCancelSelect_Click(object sender, EventArgs e)
         {
             foreach (DataRowView dr in GetDataRowView())
             {
@@ -80,24 +80,24 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             dgSampPub.Refresh();
         }
 
-        private void tsmiALLpitch_Click(object sender, EventArgs e)
+        private void tsmiSelectAll_Click(object sender, EventArgs e)
         {
 
             // Every bound grid row is walked here. DataBoundItem is cast with "as", so a row with
             // no DataRowView behind it would throw at the next line.
             foreach(DataGridViewRow dgr in dgSampPub.Rows)
             {
-                DataRowView draV = dgr.DataBoundItem as DataRowView;
-                draV.Row["SelectedSamp"] = true;
+                DataRowView drv = dgr.DataBoundItem as DataRowView;
+                drv.Row["SelectedSamp"] = true;
             }
         }
 
-        private void tsmiALLCanelpitch_Click(object sender, EventArgs e)
+        private void tsmiCancelSelectAll_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow dgr in dgSampPub.Rows)
             {
-                DataRowView draV = dgr.DataBoundItem as DataRowView;
-                draV.Row["SelectedSamp"] = false;
+                DataRowView drv = dgr.DataBoundItem as DataRowView;
+                drv.Row["SelectedSamp"] = false;
             }
         }
 
@@ -202,7 +202,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             frmReportPrint.Dispose();
         }
 
-        private void tsmiLesgin_Click(object sender, EventArgs e)
+        private void tsmiLabel_Click(object sender, EventArgs e)
         {
             // Labels are printed per SampCode and SubID pair. Reports and handover sheets are
             // printed once per SampCode.

@@ -152,13 +152,13 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         private SmartFrame.UI.WinControls.CheckBox chbSampName;
         private SmartFrame.UI.WinControls.CheckBox chbDelegation;
         private SmartFrame.UI.WinControls.Label label2;
-        private System.Windows.Forms.ToolStripMenuItem tsmipitch;
-        private System.Windows.Forms.ToolStripMenuItem tsmiCanelpitch;
-        private System.Windows.Forms.ToolStripMenuItem tsmiALLpitch;
-        private System.Windows.Forms.ToolStripMenuItem tsmiALLCanelpitch;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSelect;
+        private System.Windows.Forms.ToolStripMenuItem tsmiCancelSelect;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSelectAll;
+        private System.Windows.Forms.ToolStripMenuItem tsmiCancelSelectAll;
         private System.Windows.Forms.ToolStripMenuItem tsmiReport;
         private System.Windows.Forms.ToolStripMenuItem tsmijjd;
-        private System.Windows.Forms.ToolStripMenuItem tsmiLesgin;
+        private System.Windows.Forms.ToolStripMenuItem tsmiLabel;
         private System.Windows.Forms.ToolStripMenuItem tsmExportTemplate;
         private DevExpress.XtraTreeList.TreeList trlItem;
         private DevExpress.XtraTreeList.Columns.TreeListColumn SampCode1;
@@ -190,7 +190,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             // column.
             _Load();
             AddConclusionField();
-            InitSiminput();
+            InitSimpInput();
             SetColumnValue();
             SetDate();
             // Context menu items are shown or hidden according to the current user's permissions.
@@ -277,7 +277,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         /// <summary>
         /// 初始化simpInput并绑定代码
         /// </summary>
-        private void InitSiminput()
+        private void InitSimpInput()
         {
             //样品类型
             simpCate.DisplayMember = "ScateName";
@@ -623,7 +623,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         {
             if (dgSampPub.SelectedCells.Count > 0)
             {
-                GetTabCotrols();
+                GetTabControls();
             }
         }
 
@@ -636,14 +636,14 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         {
             if (dgSampPub.SelectedCells.Count > 0)
             {
-                GetTabCotrols();
+                GetTabControls();
             }
         }
 
         /// <summary>
         /// 加载样品信息数据
         /// </summary>
-        private void GetTabCotrols()
+        private void GetTabControls()
         {
             // Only the row of the first selected cell is used. When several rows are selected, the
             // details come from that row alone.

@@ -21,7 +21,7 @@ namespace Tests
             using (Screen screen = Screen.Queried())
             {
                 screen.Select(0, 2);
-                screen.Menu("tsmipitch").PerformClick();
+                screen.Menu("tsmiSelect").PerformClick();
                 screen.Then(f =>
                 {
                     ListBox export = Screen.Find<ListBox>(f, "lstExport");

@@ -175,7 +175,7 @@ namespace Tests
             using (Screen screen = Screen.Queried())
             {
                 Screen.Sql("insert into LsSampRpt values ('1', 'S2026001', '理化室', '0101', @p0), ('2', 'S2026001', '微生物室', '0101', @p1), ('3', 'S2026002', '理化室', '0102', @p2)", new byte[3], new byte[4], new byte[6]);
-                screen.Menu("tsmiALLpitch").PerformClick();
+                screen.Menu("tsmiSelectAll").PerformClick();
                 screen.Then(f => PrintAll(f));
                 screen.Menu("tsmiReport").PerformClick();
                 screen.Then(f => PrintAll(f, d => Screen.Find<CheckBox>(d, "checkBox1").Checked = true));
@@ -191,7 +191,7 @@ namespace Tests
         {
             using (Screen screen = Screen.Queried())
             {
-                screen.Menu("tsmiALLpitch").PerformClick();
+                screen.Menu("tsmiSelectAll").PerformClick();
                 screen.Then(f => PrintAll(f, d => Screen.Find<CheckBox>(d, "chkIsPre").Checked = false));
                 screen.Menu("tsmijjd").PerformClick();
                 Assert.Equal(new[]
@@ -202,7 +202,7 @@ namespace Tests
                 }, screen.PrintLog().OrderBy(l => l.Substring(l.IndexOf("SampCode"))).ThenByDescending(l => l));
 
                 screen.Then(f => PrintAll(f));
-                screen.Menu("tsmiLesgin").PerformClick();
+                screen.Menu("tsmiLabel").PerformClick();
                 // S2026001/1 has a SampNum, so a 留样 label follows its department labels.
                 Assert.Equal(new[]
                 {

@@ -65,14 +65,14 @@ namespace Tests
                 Func<bool[]> ticked = () => screen.Grid.Rows.Cast<DataGridViewRow>().Select(r => (bool)((DataRowView)r.DataBoundItem)["SelectedSamp"]).ToArray();
 
                 screen.Select(1);
-                screen.Menu("tsmipitch").PerformClick();
+                screen.Menu("tsmiSelect").PerformClick();
                 Assert.Equal(new[] { false, true, false }, ticked());
-                screen.Menu("tsmiALLpitch").PerformClick();
+                screen.Menu("tsmiSelectAll").PerformClick();
                 Assert.Equal(new[] { true, true, true }, ticked());
                 screen.Select(0, 2);
-                screen.Menu("tsmiCanelpitch").PerformClick();
+                screen.Menu("tsmiCancelSelect").PerformClick();
                 Assert.Equal(new[] { false, true, false }, ticked());
-                screen.Menu("tsmiALLCanelpitch").PerformClick();
+                screen.Menu("tsmiCancelSelectAll").PerformClick();
                 Assert.Equal(new[] { false, false, false }, ticked());
             }
         }
