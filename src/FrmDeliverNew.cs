@@ -133,7 +133,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            List<string> removeList = new List<string>(); ;
+            List<string> removeList = new List<string>();
 
             // Only selected items whose text matches a SampCode in the rows are removed from the
             // list and from the rows that print reads; each code is collected once.

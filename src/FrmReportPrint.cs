@@ -125,8 +125,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 
                     string deptName = drv["DeptName"].ToString();
 
-                    DataTable dtStream = null;
-                    dtStream = iReport.GetLsSampRptStream65(sampCode, deptName);
+                    DataTable dtStream = iReport.GetLsSampRptStream65(sampCode, deptName);
 
                     // A missing stored report stream aborts the whole batch at this sample; rows
                     // already printed stay printed and the rest are skipped.

@@ -354,9 +354,9 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 
                     #region  暂存选择的样品
 
-                    foreach (var vRow in dgSampPub.SelectedRows)
+                    foreach (DataGridViewRow vRow in dgSampPub.SelectedRows)
                     {
-                        DataRowView drv = ((DataRowView)((DataGridViewRow)vRow).DataBoundItem);
+                        DataRowView drv = (DataRowView)vRow.DataBoundItem;
 
                         string Code = drv["SampCode"].ToString();
                         if (!lsSampCode.Contains(Code))
@@ -654,7 +654,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                     TreeListNode node = trlItem.Selection[0];
 
                     // The loaded table is not used; only the tabs are rebuilt.
-                    DataTable dt = _querysampinfo.GetItemByModeBlankCode(node["BlankCode"].ToString());
+                    _querysampinfo.GetItemByModeBlankCode(node["BlankCode"].ToString());
                     GetTabControls();
                 }
             }
@@ -769,8 +769,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         private string GetItemCate()
         {
             TreeListNode node = trlItem.Selection[0];
-            string cate = node["ItemCate"].ToString();
-            return cate;
+            return node["ItemCate"].ToString();
         }
         /// <summary>
         /// 选择样品状态
@@ -785,7 +784,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         {
             if (dgSampPub.CurrentRow != null)
             {
-                DataRowView drv = (dgSampPub.CurrentRow.DataBoundItem as DataRowView);
+                DataRowView drv = dgSampPub.CurrentRow.DataBoundItem as DataRowView;
 
                 string sCode = drv["SampCode"].ToString();
                 FrmRecordList frm = new FrmRecordList(sCode);
@@ -797,7 +796,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                     byte[] stream = _querysampinfo.GetRecordStream(frm.SelectedRptID);
                     if (stream != null)
                     {
-                        ALSALIO.ReportAgent.ReportAgent.CreateReport(new MemoryStream(stream));
+                        ReportAgent.CreateReport(new MemoryStream(stream));
                     }
                     else
                     {

@@ -153,7 +153,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             {
                 // A row with no bound DataRowView, such as the new-row placeholder, adds null
                 // here.
-                DataRowView drv = (dgSampPub.Rows[i].DataBoundItem as DataRowView);
+                DataRowView drv = dgSampPub.Rows[i].DataBoundItem as DataRowView;
                 list.Add(drv);
             }
             return list;
@@ -400,7 +400,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 
               // Only rows whose SelectedSamp box is ticked are exported, whatever cells are
               // selected in the grid.
-              DataRow[] drs = this.ds.Tables["LsSampPub"].Select(string.Format("SelectedSamp = true"));
+              DataRow[] drs = this.ds.Tables["LsSampPub"].Select("SelectedSamp = true");
               int totalCount = drs.Length;
               int failCount = 0;
               foreach (DataRow dr in drs)
@@ -438,7 +438,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
 
 
 
-              ALSALIO.Helper.Excel.ExcelHelper eh = new ExcelHelper();
+              ExcelHelper eh = new ExcelHelper();
               eh.DataTableToExcel(dt, 1, 1); 
               // The totals sit right after the data. With 3 ticked samples they go in rows 5, 6
               // and 7.
@@ -521,8 +521,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                         // leading zeros and are not turned into numbers or dates.
                         xlApp.Cells[totalCount, (columnIndexs[column.HeaderText])] = "'" + value;
                     }
-                    DataRowView drv1 = this.dgSampPub.Rows[rowindex].DataBoundItem as DataRowView;
-                    DataTable itemInfo = this._querysampinfo.QuerySampItemInfo(drv1["SampCode"].ToString(), drv1["SubID"].ToString(), Common.User.CurrentUser.UserID, "0").Tables["LsSampItem"];
+                    DataTable itemInfo = this._querysampinfo.QuerySampItemInfo(dr["SampCode"].ToString(), dr["SubID"].ToString(), Common.User.CurrentUser.UserID, "0").Tables["LsSampItem"];
                     bool flag = false;
                     foreach (DataRow dr2 in itemInfo.Rows)
                     {

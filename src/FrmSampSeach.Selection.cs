@@ -110,7 +110,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 // Only rows whose SelectedSamp is true are collected, so a row the user has just
                 // ticked must already be committed to the table. Moving focus to txtSampCode
                 // first, above, is what ends any pending grid edit before this query runs.
-                DataRow[] drs = ds.Tables["LsSampPub"].Select(string.Format("SelectedSamp=true"));
+                DataRow[] drs = ds.Tables["LsSampPub"].Select("SelectedSamp=true");
                 foreach (DataRow dr in drs)
                 {
                     // Several rows can share one SampCode, for example one per SubID. Passing
@@ -131,7 +131,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             List<Samples> sampcodeList = new List<Samples>();
             if (ds != null && ds.Tables["LsSampPub"] != null)
             {
-                DataRow[] drs = ds.Tables["LsSampPub"].Select(string.Format("SelectedSamp=true"));
+                DataRow[] drs = ds.Tables["LsSampPub"].Select("SelectedSamp=true");
                 foreach (DataRow dr in drs)
                 {
                     // The duplicate test here compares SampCode together with SubID. Two rows with

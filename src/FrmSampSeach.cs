@@ -498,7 +498,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 // The selected index is sent as the test point value, so the order of the combo
                 // box items matters. When nothing is selected (-1), the value becomes "0", the
                 // same as leaving the filter unchecked.
-                samppub.TestPoint = cmbTestPoint.SelectedIndex.ToString().Equals("-1") ? "0" : cmbTestPoint.SelectedIndex.ToString();
+                samppub.TestPoint = cmbTestPoint.SelectedIndex == -1 ? "0" : cmbTestPoint.SelectedIndex.ToString();
             }
             else
             {
@@ -567,7 +567,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             // This flag is used later to tell which samples were picked; it belongs only to the
             // client-side table and is not sent back with the query.
             DataColumn sampif = new DataColumn("SelectedSamp");//判断是否选择了，供后面业务进行判断样品选择情况
-            sampif.DataType = System.Type.GetType("System.Boolean");
+            sampif.DataType = typeof(bool);
             sampif.DefaultValue = false;
             // The column is added to the freshly returned table on every query, so each query must
             // return a new DataSet; adding it twice to the same table would throw. New rows start
