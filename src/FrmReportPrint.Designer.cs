@@ -21,7 +21,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.btnClosed = new SmartFrame.UI.WinControls.Button();
             this.chkIsPre = new SmartFrame.UI.WinControls.CheckBox();
             this.chkNeiPrint = new SmartFrame.UI.WinControls.CheckBox();
-            this.checkBox1 = new SmartFrame.UI.WinControls.CheckBox();
+            this.chkWaiPrint = new SmartFrame.UI.WinControls.CheckBox();
             this.index = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.subID = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -122,17 +122,17 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.chkNeiPrint.Text = "内部报告";
             this.chkNeiPrint.UseVisualStyleBackColor = true;
             // 
-            // checkBox1
+            // chkWaiPrint
             // 
-            this.checkBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(137, 229);
-            this.checkBox1.MyValue = false;
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(72, 16);
-            this.checkBox1.TabIndex = 5;
-            this.checkBox1.Text = "外部报告";
-            this.checkBox1.UseVisualStyleBackColor = true;
+            this.chkWaiPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.chkWaiPrint.AutoSize = true;
+            this.chkWaiPrint.Location = new System.Drawing.Point(137, 229);
+            this.chkWaiPrint.MyValue = false;
+            this.chkWaiPrint.Name = "chkWaiPrint";
+            this.chkWaiPrint.Size = new System.Drawing.Size(72, 16);
+            this.chkWaiPrint.TabIndex = 5;
+            this.chkWaiPrint.Text = "外部报告";
+            this.chkWaiPrint.UseVisualStyleBackColor = true;
             // 
             // index
             // 
@@ -170,7 +170,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(361, 252);
-            this.Controls.Add(this.checkBox1);
+            this.Controls.Add(this.chkWaiPrint);
             this.Controls.Add(this.chkNeiPrint);
             this.Controls.Add(this.chkIsPre);
             this.Controls.Add(this.btnClosed);
@@ -193,7 +193,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
         private SmartFrame.UI.WinControls.Button btnClosed;
         private SmartFrame.UI.WinControls.CheckBox chkIsPre;
         private SmartFrame.UI.WinControls.CheckBox chkNeiPrint;
-        private SmartFrame.UI.WinControls.CheckBox checkBox1;
+        private SmartFrame.UI.WinControls.CheckBox chkWaiPrint;
         private System.Windows.Forms.DataGridViewTextBoxColumn index;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
         private System.Windows.Forms.DataGridViewTextBoxColumn subID;

@@ -144,7 +144,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                         PrintReportInner(ms);
                         ALSALIO.ReportAgent.ReportAgent.IsPrintOption = false;
                     }
-                    if (checkBox1.Checked)
+                    if (chkWaiPrint.Checked)
                     {
                         PrintReportOut(ms);
                         ALSALIO.ReportAgent.ReportAgent.IsPrintOption = false;
@@ -245,7 +245,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 // Internal and external layout choices only apply to reports, so they are hidden
                 // for the other types.
                 chkNeiPrint.Visible = false;
-                checkBox1.Visible = false;
+                chkWaiPrint.Visible = false;
             }
             else if (PrintType.Equals("标签"))
             {
@@ -272,7 +272,7 @@ namespace ALSALIO.SampleSeachDALVIVIK.App
                 }
 
                 chkNeiPrint.Visible = false;
-                checkBox1.Visible = false;
+                chkWaiPrint.Visible = false;
             }
             dgReport.DataSource = this._dt.DefaultView;
         }

@@ -178,7 +178,7 @@ namespace Tests
                 screen.Menu("tsmiSelectAll").PerformClick();
                 screen.Then(f => PrintAll(f));
                 screen.Menu("tsmiReport").PerformClick();
-                screen.Then(f => PrintAll(f, d => Screen.Find<CheckBox>(d, "checkBox1").Checked = true));
+                screen.Then(f => PrintAll(f, d => Screen.Find<CheckBox>(d, "chkWaiPrint").Checked = true));
                 screen.Menu("tsmiReport").PerformClick();
                 Assert.Equal(new[] { "CreateReport_Inner\t3", "CreateReport_Inner\t4", "CreateReport_Inner\t6" }, screen.PrintLog().Take(3).OrderBy(l => l));
                 Assert.Equal(9, screen.PrintLog().Length);
